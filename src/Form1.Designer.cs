@@ -186,8 +186,6 @@ namespace 皮带机
 				this.label5, this.guidenumber, this.label20, this.dischargernumber, this.label16, this.ploughnumber,
 				this.label15, this.rollertype, this.label10, this.factor_noload, this.label12, this.factor_ph,
 				this.label11, this.factor_add, this.label14, this.factor_load, this.btn_power, this.reset, this.result});
-			this.FormBorderStyle = FormBorderStyle.FixedSingle;
-			this.MaximizeBox = false;
 			this.Name = "Form1";
 			this.Text = "皮带机选型计算";
 			this.ResumeLayout(false);

@@ -131,8 +131,16 @@ namespace 皮带机
 		{
 			if(this.width.Text!=""&this.velocity.Text!=""&this.weight.Text!=""&this.angel.Text!=""&this.factor.Text!="")
 			{
-				K=float.Parse(factor.Text);
-				W=float.Parse(weight.Text);
+				try
+				{
+					K=float.Parse(factor.Text);
+					W=float.Parse(weight.Text);
+				}
+				catch(FormatException)
+				{
+					MessageBox.Show("请输入正确的数字！","提示",MessageBoxButtons.OK,MessageBoxIcon.Warning);
+					return;
+				}
 				if (K<0|W<0|A<0)
 					MessageBox.Show("断面系数、带宽和带速不能为零和负数！","提示",MessageBoxButtons.OK,MessageBoxIcon.Warning);
 				else
@@ -195,12 +203,21 @@ namespace 皮带机
 		{
 			if(angel.Text=="")
 				angel.Text="0";
-			A=float.Parse(angel.Text);
+			try
+			{
+				A=float.Parse(angel.Text);
+			}
+			catch(FormatException)
+			{
+				MessageBox.Show("请输入正确的数字！","提示",MessageBoxButtons.OK,MessageBoxIcon.Warning);
+				angel.ResetText();
+				return;
+			}
 			if(A>25)
 				MessageBox.Show("皮带的倾角过大，请检查输入是否正确！","提示",MessageBoxButtons.OK,MessageBoxIcon.Warning);
 			else
 			{
-				float ang1=Convert.ToSingle(Math.Max(A,Math.Round(A,0)));
+				float ang1=Convert.ToSingle(Math.Min(A,Math.Round(A,0)));
 				int ang2;
 				if(ang1<A)
 					ang2=Convert.ToInt32(Math.Round(A,0))+1;
@@ -264,7 +281,17 @@ namespace 皮带机
 		{
 			if(realcapability.Text!="")
 			{
-				float b=float.Parse(realcapability.Text);
+				float b;
+				try
+				{
+					b=float.Parse(realcapability.Text);
+				}
+				catch(FormatException)
+				{
+					MessageBox.Show("请输入正确的数字！","提示",MessageBoxButtons.OK,MessageBoxIcon.Warning);
+					realcapability.ResetText();
+					return;
+				}
 				if(b<=G)
 					Q=b;
 				else
@@ -283,126 +310,133 @@ namespace 皮带机
 		//计算皮带机相关的牵引力参数
 		private void btn_power_Click(object sender, System.EventArgs e)
 		{
-			if(this.realcapability.Text!=""&this.horizontal.Text!=""&this.factor_noload.Text!=""&this.factor_ph.Text!=""&this.factor_load.Text!=""&this.factor_add.Text!="")
+			if(this.wid!=null&this.velo!=null&this.realcapability.Text!=""&this.horizontal.Text!=""&this.factor_noload.Text!=""&this.factor_ph.Text!=""&this.factor_load.Text!=""&this.factor_add.Text!="")
 			{
-				//计算各项系数
+				try
+				{
+					//计算各项系数
 
-				if(vertical.Text=="")
-					vertical.Text="0";
-				//设置导料槽个数
-				if(guidenumber.Text=="")
-				{
-					m=2;
-					guidenumber.Text="2";
-				}
-				else
-					m=int.Parse(guidenumber.Text);
-				//设置卸料器个数
-				if(dischargernumber.Text=="")
-				{
-					n=0;
-					K4=1;
-					Hf=0;
-				}
-				else
-				{
-					n=int.Parse(dischargernumber.Text);
-					Hf=1;
-				}
-				//设置刮泥板个数
-				if(ploughnumber.Text=="")
-					l=0;
-				else
-					l=int.Parse(ploughnumber.Text);
-				//选择托辊类型计算托辊质量换算系数
-				if(rollertype.SelectedIndex<=0)
-				{
-					Kp=0.88f;
-					if(n>0)
-						K4=1.16f;
-				}
-				else
-				{
-					Kp=0.9f;
-					if(n>0)
-						K4=1.11f;
-				}
-				//系数初始化
-				float Le=float.Parse(horizontal.Text);
+					if(vertical.Text=="")
+						vertical.Text="0";
+					//设置导料槽个数
+					if(guidenumber.Text=="")
+					{
+						m=2;
+						guidenumber.Text="2";
+					}
+					else
+						m=int.Parse(guidenumber.Text);
+					//设置卸料器个数
+					if(dischargernumber.Text==""||int.Parse(dischargernumber.Text)==0)
+					{
+						n=0;
+						K4=1;
+						Hf=0;
+					}
+					else
+					{
+						n=int.Parse(dischargernumber.Text);
+						Hf=1;
+					}
+					//设置刮泥板个数
+					if(ploughnumber.Text=="")
+						l=0;
+					else
+						l=int.Parse(ploughnumber.Text);
+					//选择托辊类型计算托辊质量换算系数
+					if(rollertype.SelectedIndex<=0)
+					{
+						Kp=0.88f;
+						if(n>0)
+							K4=1.16f;
+					}
+					else
+					{
+						Kp=0.9f;
+						if(n>0)
+							K4=1.11f;
+					}
+					//系数初始化
+					float Le=float.Parse(horizontal.Text);
 
-				float He=float.Parse(vertical.Text);
+					float He=float.Parse(vertical.Text);
 
-				float Kd=float.Parse(factor_load.Text);
+					float Kd=float.Parse(factor_load.Text);
 
-				float KL=float.Parse(factor_noload.Text);
+					float KL=float.Parse(factor_noload.Text);
 				
-				float Kph=float.Parse(factor_ph.Text);
-				float Kph1=Kph/100000;
+					float Kph=float.Parse(factor_ph.Text);
+					float Kph1=Kph/100000;
 
-				float K3=float.Parse(factor_add.Text);
+					float K3=float.Parse(factor_add.Text);
 				
-				//计算系数
-				int len;
-				len=(int)float.Parse(wid);
-				switch(len)
-				{
-					case 500:
-						Fp=0.3f;
-						Fg=0.08f;
-						Hd=1.7f;
-						K6=260;
-						K7=6.5f;
-						break;
-					case 650:
-						Fp=0.4f;
-						Fg=0.08f;
-						Hd=1.8f;
-						K6=430;
-						K7=9;
-						break;
-					case 800:
-						Fp=0.5f;
-						Fg=0.09f;
-						Hd=1.96f;
-						K6=570;
-						K7=12;
-						break;
-					case 1000:
-						Fp=1;
-						Fg=0.1f;
-						Hd=2.12f;
-						K6=880;
-						K7=18;
-						break;
-					case 1200:
-						Fp=0.4f;
-						Fg=0.115f;
-						Hd=2.37f;
-						K6=1200;
-						K7=25;
-						break;
-					case 1400:
-						Fp=0;
-						Fg=0.18f;
-						Hd=2.62f;
-						K6=1600;
-						K7=30;
-						break;
+					//计算系数
+					int len;
+					len=(int)float.Parse(wid);
+					switch(len)
+					{
+						case 500:
+							Fp=0.3f;
+							Fg=0.08f;
+							Hd=1.7f;
+							K6=260;
+							K7=6.5f;
+							break;
+						case 650:
+							Fp=0.4f;
+							Fg=0.08f;
+							Hd=1.8f;
+							K6=430;
+							K7=9;
+							break;
+						case 800:
+							Fp=0.5f;
+							Fg=0.09f;
+							Hd=1.96f;
+							K6=570;
+							K7=12;
+							break;
+						case 1000:
+							Fp=1;
+							Fg=0.1f;
+							Hd=2.12f;
+							K6=880;
+							K7=18;
+							break;
+						case 1200:
+							Fp=0.4f;
+							Fg=0.115f;
+							Hd=2.37f;
+							K6=1200;
+							K7=25;
+							break;
+						case 1400:
+							Fp=0;
+							Fg=0.18f;
+							Hd=2.62f;
+							K6=1600;
+							K7=30;
+							break;
+					}
+					//开始计算
+					P1=(KL*Le*V+Kph1*Le*Q+0.00273f*Q*(He+Hd*Hf))*K3*K4;
+					P2=l*Fp+(m-2)*1.5f*Fg;
+					P=P1+P2;
+					float Pd=Kd*P/Kp;
+					//按不打滑条件计算出的张力
+					float Sl=144*P/V;
+					//按垂度条件计算出的张力
+					float Sc=K6*W+K7*(He+Hd*Hf)+K8*P;
+					string tep="传动滚筒的轴功率为："+P+"千瓦。\n";
+					tep+="电动机功率为："+Pd+"千瓦。\n";
+					tep+="按不打滑条件的最大张力："+Sl+"千克。\n";
+					tep+="按垂度条件的最大张力："+Sc+"千克。";
+					result.Text=tep;
 				}
-				//开始计算
-				P1=(KL*Le*V+Kph1*Le*Q+0.00273f*Q*(He+Hd*Hf))*K3*K4;
-				P2=l*Fp+(m-2)*1.5f*Fg;
-				P=P1+P2;
-				float Pd=Kd*P/Kp;
-				//按不打滑条件计算出的张力
-				float Sl=144*P/V;
-				//按垂度条件计算出的张力
-				float Sc=K6*W+K7*(He+Hd*Hf)+K8*P;
-				string tep="传动滚筒的轴功率为："+P+"千瓦。\n";
-				tep+="电动机功率为："+Pd+"千瓦。\n";
-				tep+="按不打滑条件的最大张力："+Sl+"千克。\n";
-				tep+="按垂度条件的最大张力："+Sc+"千克。";
-				result.Text=tep;
+				catch(FormatException)
+				{
+					MessageBox.Show("请输入正确的数字！","提示",MessageBoxButtons.OK,MessageBoxIcon.Warning);
+				}
 			}
 			else
 				MessageBox.Show("数据输入不完整，无法进行计算！","提示",MessageBoxButtons.OK,MessageBoxIcon.Warning);

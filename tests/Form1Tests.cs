@@ -105,12 +105,19 @@ namespace 皮带机.Tests
 			Capacity("385");
 			Assert.Equal("该带式输送机的输送能力为：" + 385 * 0.8f * 0.8f * 0.94f * 1.6f + "吨/小时。", Text("label7"));
 			Near(new[] { 370.5856f }, Numbers("label7"));
+			Set("angel", "6.2");
+			Leave("angel");
+			Click("btn_calc");
+			Near(new[] { 385 * 0.64f * 0.96f * 1.6f }, Numbers("label7"));
 		}
 
 		[Fact]
 		public void CapacityErrorsShowTheirMessagesAndNoResult()
 		{
 			Assert.Equal("请将数据输入完整！", Message(() => Capacity("")));
+			Assert.Equal("请输入正确的数字！", Message(() => Capacity("x")));
+			Set("angel", "x");
+			Assert.Equal("请输入正确的数字！", Message(() => Leave("angel")));
 			Set("angel", "30");
 			Assert.Equal("皮带的倾角过大，请检查输入是否正确！", Message(() => Leave("angel")));
 			Assert.Equal("", Text("label7"));
@@ -119,9 +126,12 @@ namespace 皮带机.Tests
 		[Fact]
 		public void PowerButtonShowsPowersAndTensions()
 		{
-			Power("300", "", "", "", 0);
-			Assert.Equal("2", Text("guidenumber"));
-			Near(new[] { 13.476f, 19.90773f, 1212.84f, 1552.464f }, Numbers("result"));
+			foreach (string discharger in new[] { "0", "" })
+			{
+				Power("300", discharger, "", "", 0);
+				Assert.Equal("2", Text("guidenumber"));
+				Near(new[] { 13.476f, 19.90773f, 1212.84f, 1552.464f }, Numbers("result"));
+			}
 		}
 
 		[Fact]
@@ -136,8 +146,13 @@ namespace 皮带机.Tests
 		[Fact]
 		public void PowerErrorsShowTheirMessagesAndNoResult()
 		{
+			Array.ForEach(new[] { "realcapability", "horizontal", "factor_noload", "factor_ph", "factor_load", "factor_add" }, name => Set(name, "1"));
 			Assert.Equal("数据输入不完整，无法进行计算！", Message(() => Click("btn_power")));
 			Capacity("385");
+			Set("factor_ph", "x");
+			Assert.Equal("请输入正确的数字！", Message(() => Click("btn_power")));
+			Set("realcapability", "x");
+			Assert.Equal("请输入正确的数字！", Message(() => Leave("realcapability")));
 			Set("realcapability", "400");
 			Assert.Equal("皮带机的实际所需能力已经超过其最大输送能力，请检查输入是否正确！", Message(() => Leave("realcapability")));
 			Set("realcapability", "");
