@@ -45,7 +45,7 @@ namespace 皮带机
 			this.label6 = new Label();
 			this.weight = new TextBox();
 			this.label8 = new Label();
-			this.angel = new TextBox();
+			this.angle = new TextBox();
 			this.label9 = new Label();
 			this.factor = new TextBox();
 			this.btn_calc = new Button();
@@ -76,9 +76,9 @@ namespace 皮带机
 			this.label8.AutoSize = true;
 			this.label8.Location = new Point(12, 108);
 			this.label8.Text = "倾角(°)：";
-			this.angel.Location = new Point(150, 105);
-			this.angel.Name = "angel";
-			this.angel.Leave += new EventHandler(this.angel_Leave);
+			this.angle.Location = new Point(150, 105);
+			this.angle.Name = "angle";
+			this.angle.Leave += new EventHandler(this.angle_Leave);
 			this.label9.AutoSize = true;
 			this.label9.Location = new Point(12, 138);
 			this.label9.Text = "断面系数：";
@@ -180,7 +180,7 @@ namespace 皮带机
 			this.result.Size = new Size(340, 80);
 			this.ClientSize = new Size(680, 485);
 			this.Controls.AddRange(new Control[] {
-				this.label1, this.width, this.label2, this.velocity, this.label6, this.weight, this.label8, this.angel,
+				this.label1, this.width, this.label2, this.velocity, this.label6, this.weight, this.label8, this.angle,
 				this.label9, this.factor, this.btn_calc, this.btn_reset, this.label7, this.label19, this.linktd75,
 				this.label17, this.label13, this.realcapability, this.label3, this.horizontal, this.label4, this.vertical,
 				this.label5, this.guidenumber, this.label20, this.dischargernumber, this.label16, this.ploughnumber,

@@ -43,7 +43,7 @@ namespace 皮带机
 		private System.Windows.Forms.Label label6;
 		private System.Windows.Forms.TextBox weight;
 		private System.Windows.Forms.Label label8;
-		private System.Windows.Forms.TextBox angel;
+		private System.Windows.Forms.TextBox angle;
 		private System.Windows.Forms.Label label9;
 		private System.Windows.Forms.TextBox factor;
 		private System.Windows.Forms.Button btn_calc;
@@ -129,7 +129,7 @@ namespace 皮带机
 
 		private void button1_Click(object sender, System.EventArgs e)
 		{
-			if(this.width.Text!=""&this.velocity.Text!=""&this.weight.Text!=""&this.angel.Text!=""&this.factor.Text!="")
+			if(this.width.Text!=""&this.velocity.Text!=""&this.weight.Text!=""&this.angle.Text!=""&this.factor.Text!="")
 			{
 				try
 				{
@@ -199,18 +199,18 @@ namespace 皮带机
 			}
 		}
 		//输入皮带机的倾角
-		private void angel_Leave(object sender, System.EventArgs e)
+		private void angle_Leave(object sender, System.EventArgs e)
 		{
-			if(angel.Text=="")
-				angel.Text="0";
+			if(angle.Text=="")
+				angle.Text="0";
 			try
 			{
-				A=float.Parse(angel.Text);
+				A=float.Parse(angle.Text);
 			}
 			catch(FormatException)
 			{
 				MessageBox.Show("请输入正确的数字！","提示",MessageBoxButtons.OK,MessageBoxIcon.Warning);
-				angel.ResetText();
+				angle.ResetText();
 				return;
 			}
 			if(A>25)
@@ -463,7 +463,7 @@ namespace 皮带机
 			width.ResetText();
 			velocity.ResetText();
 			weight.ResetText();
-			angel.ResetText();
+			angle.ResetText();
 			factor.ResetText();
 			label7.ResetText();
 		}

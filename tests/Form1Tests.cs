@@ -48,8 +48,8 @@ namespace 皮带机.Tests
 			Pick("width", 2);
 			Pick("velocity", 3);
 			Set("weight", "1");
-			Set("angel", "10");
-			Leave("angel");
+			Set("angle", "10");
+			Leave("angle");
 			Set("factor", factor);
 			Click("btn_calc");
 		}
@@ -105,8 +105,8 @@ namespace 皮带机.Tests
 			Capacity("385");
 			Assert.Equal("该带式输送机的输送能力为：" + 385 * 0.8f * 0.8f * 0.94f * 1.6f + "吨/小时。", Text("label7"));
 			Near(new[] { 370.5856f }, Numbers("label7"));
-			Set("angel", "6.2");
-			Leave("angel");
+			Set("angle", "6.2");
+			Leave("angle");
 			Click("btn_calc");
 			Near(new[] { 385 * 0.64f * 0.96f * 1.6f }, Numbers("label7"));
 		}
@@ -116,10 +116,10 @@ namespace 皮带机.Tests
 		{
 			Assert.Equal("请将数据输入完整！", Message(() => Capacity("")));
 			Assert.Equal("请输入正确的数字！", Message(() => Capacity("x")));
-			Set("angel", "x");
-			Assert.Equal("请输入正确的数字！", Message(() => Leave("angel")));
-			Set("angel", "30");
-			Assert.Equal("皮带的倾角过大，请检查输入是否正确！", Message(() => Leave("angel")));
+			Set("angle", "x");
+			Assert.Equal("请输入正确的数字！", Message(() => Leave("angle")));
+			Set("angle", "30");
+			Assert.Equal("皮带的倾角过大，请检查输入是否正确！", Message(() => Leave("angle")));
 			Assert.Equal("", Text("label7"));
 		}
 
@@ -164,7 +164,7 @@ namespace 皮带机.Tests
 		[Fact]
 		public void EachResetClearsOnlyItsOwnGroup()
 		{
-			string[] capacity = { "width", "velocity", "weight", "angel", "factor", "label7" };
+			string[] capacity = { "width", "velocity", "weight", "angle", "factor", "label7" };
 			string[] power = { "realcapability", "horizontal", "vertical", "guidenumber", "dischargernumber", "ploughnumber", "rollertype", "factor_noload", "factor_ph", "factor_add", "factor_load", "result" };
 			Power("300", "1", "2", "4", 1);
 			Click("btn_reset");
