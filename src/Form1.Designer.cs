@@ -88,7 +88,7 @@ namespace 皮带机
 			this.btn_calc.Name = "btn_calc";
 			this.btn_calc.Size = new Size(120, 25);
 			this.btn_calc.Text = "计算输送能力";
-			this.btn_calc.Click += new EventHandler(this.button1_Click);
+			this.btn_calc.Click += new EventHandler(this.btn_calc_Click);
 			this.btn_reset.Location = new Point(150, 170);
 			this.btn_reset.Name = "btn_reset";
 			this.btn_reset.Size = new Size(120, 25);

@@ -127,7 +127,7 @@ namespace 皮带机
 		}
 		//计算所选择配置的皮带机的输送能力
 
-		private void button1_Click(object sender, System.EventArgs e)
+		private void btn_calc_Click(object sender, System.EventArgs e)
 		{
 			if(this.width.Text!=""&this.velocity.Text!=""&this.weight.Text!=""&this.angle.Text!=""&this.factor.Text!="")
 			{
