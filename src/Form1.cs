@@ -146,8 +146,7 @@ namespace 皮带机
 				else
 				{
 					G=K*B*B*W*Af*Vf*V;
-					string tep="该带式输送机的输送能力为："+G+"吨/小时。";
-					label7.Text=tep;
+					label7.Text="该带式输送机的输送能力为："+G+"吨/小时。";
 				}
 			}
 			else
@@ -371,9 +370,7 @@ namespace 皮带机
 					float K3=float.Parse(factor_add.Text);
 				
 					//计算系数
-					int len;
-					len=(int)float.Parse(wid);
-					switch(len)
+					switch((int)float.Parse(wid))
 					{
 						case 500:
 							Fp=0.3f;
