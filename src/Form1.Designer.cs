@@ -29,7 +29,7 @@ namespace 皮带机
 			this.factor_noload = new TextBox();
 			this.factor_add = new TextBox();
 			this.factor_ph = new TextBox();
-			this.realcapability = new TextBox();
+			this.realcapacity = new TextBox();
 			this.label14 = new Label();
 			this.label15 = new Label();
 			this.label16 = new Label();
@@ -111,9 +111,9 @@ namespace 皮带机
 			this.label13.AutoSize = true;
 			this.label13.Location = new Point(320, 48);
 			this.label13.Text = "实际输送量(t/h)：";
-			this.realcapability.Location = new Point(530, 45);
-			this.realcapability.Name = "realcapability";
-			this.realcapability.Leave += new EventHandler(this.realcapability_Leave);
+			this.realcapacity.Location = new Point(530, 45);
+			this.realcapacity.Name = "realcapacity";
+			this.realcapacity.Leave += new EventHandler(this.realcapacity_Leave);
 			this.label3.AutoSize = true;
 			this.label3.Location = new Point(320, 76);
 			this.label3.Text = "水平投影长度(m)：";
@@ -182,7 +182,7 @@ namespace 皮带机
 			this.Controls.AddRange(new Control[] {
 				this.label1, this.width, this.label2, this.velocity, this.label6, this.weight, this.label8, this.angle,
 				this.label9, this.factor, this.btn_calc, this.btn_reset, this.label7, this.label19, this.linktd75,
-				this.label17, this.label13, this.realcapability, this.label3, this.horizontal, this.label4, this.vertical,
+				this.label17, this.label13, this.realcapacity, this.label3, this.horizontal, this.label4, this.vertical,
 				this.label5, this.guidenumber, this.label20, this.dischargernumber, this.label16, this.ploughnumber,
 				this.label15, this.rollertype, this.label10, this.factor_noload, this.label12, this.factor_ph,
 				this.label11, this.factor_add, this.label14, this.factor_load, this.btn_power, this.reset, this.result});

@@ -27,7 +27,7 @@ namespace 皮带机
 		private System.Windows.Forms.TextBox factor_noload;
 		private System.Windows.Forms.TextBox factor_add;
 		private System.Windows.Forms.TextBox factor_ph;
-		private System.Windows.Forms.TextBox realcapability;
+		private System.Windows.Forms.TextBox realcapacity;
 		private System.Windows.Forms.Label label14;
 		private System.Windows.Forms.Label label15;
 		private System.Windows.Forms.Label label16;
@@ -276,19 +276,19 @@ namespace 皮带机
 			}
 		}
 		//输入皮带机的实际输送量
-		private void realcapability_Leave(object sender, System.EventArgs e)
+		private void realcapacity_Leave(object sender, System.EventArgs e)
 		{
-			if(realcapability.Text!="")
+			if(realcapacity.Text!="")
 			{
 				float b;
 				try
 				{
-					b=float.Parse(realcapability.Text);
+					b=float.Parse(realcapacity.Text);
 				}
 				catch(FormatException)
 				{
 					MessageBox.Show("请输入正确的数字！","提示",MessageBoxButtons.OK,MessageBoxIcon.Warning);
-					realcapability.ResetText();
+					realcapacity.ResetText();
 					return;
 				}
 				if(b<=G)
@@ -296,20 +296,20 @@ namespace 皮带机
 				else
 				{
 					MessageBox.Show("皮带机的实际所需能力已经超过其最大输送能力，请检查输入是否正确！","提示",MessageBoxButtons.OK,MessageBoxIcon.Warning);
-					realcapability.Focus();
+					realcapacity.Focus();
 				}
 			}
 			else
 			{
 				MessageBox.Show("请先输入皮带机的实际输送量！","提示",MessageBoxButtons.OK,MessageBoxIcon.Information);
-				realcapability.Text="0";
-				realcapability.Focus();
+				realcapacity.Text="0";
+				realcapacity.Focus();
 			}
 		}
 		//计算皮带机相关的牵引力参数
 		private void btn_power_Click(object sender, System.EventArgs e)
 		{
-			if(this.wid!=null&this.velo!=null&this.realcapability.Text!=""&this.horizontal.Text!=""&this.factor_noload.Text!=""&this.factor_ph.Text!=""&this.factor_load.Text!=""&this.factor_add.Text!="")
+			if(this.wid!=null&this.velo!=null&this.realcapacity.Text!=""&this.horizontal.Text!=""&this.factor_noload.Text!=""&this.factor_ph.Text!=""&this.factor_load.Text!=""&this.factor_add.Text!="")
 			{
 				try
 				{
@@ -441,7 +441,7 @@ namespace 皮带机
 
 		private void reset_Click(object sender, System.EventArgs e)
 		{
-			realcapability.ResetText();
+			realcapacity.ResetText();
 			horizontal.ResetText();
 			vertical.ResetText();
 			guidenumber.ResetText();

@@ -57,8 +57,8 @@ namespace 皮带机.Tests
 		void Power(string real, string discharger, string plough, string guide, int roller)
 		{
 			Capacity("385");
-			Set("realcapability", real);
-			Leave("realcapability");
+			Set("realcapacity", real);
+			Leave("realcapacity");
 			Set("horizontal", "100");
 			Set("vertical", "10");
 			Set("dischargernumber", discharger);
@@ -146,18 +146,18 @@ namespace 皮带机.Tests
 		[Fact]
 		public void PowerErrorsShowTheirMessagesAndNoResult()
 		{
-			Array.ForEach(new[] { "realcapability", "horizontal", "factor_noload", "factor_ph", "factor_load", "factor_add" }, name => Set(name, "1"));
+			Array.ForEach(new[] { "realcapacity", "horizontal", "factor_noload", "factor_ph", "factor_load", "factor_add" }, name => Set(name, "1"));
 			Assert.Equal("数据输入不完整，无法进行计算！", Message(() => Click("btn_power")));
 			Capacity("385");
 			Set("factor_ph", "x");
 			Assert.Equal("请输入正确的数字！", Message(() => Click("btn_power")));
-			Set("realcapability", "x");
-			Assert.Equal("请输入正确的数字！", Message(() => Leave("realcapability")));
-			Set("realcapability", "400");
-			Assert.Equal("皮带机的实际所需能力已经超过其最大输送能力，请检查输入是否正确！", Message(() => Leave("realcapability")));
-			Set("realcapability", "");
-			Assert.Equal("请先输入皮带机的实际输送量！", Message(() => Leave("realcapability")));
-			Assert.Equal("0", Text("realcapability"));
+			Set("realcapacity", "x");
+			Assert.Equal("请输入正确的数字！", Message(() => Leave("realcapacity")));
+			Set("realcapacity", "400");
+			Assert.Equal("皮带机的实际所需能力已经超过其最大输送能力，请检查输入是否正确！", Message(() => Leave("realcapacity")));
+			Set("realcapacity", "");
+			Assert.Equal("请先输入皮带机的实际输送量！", Message(() => Leave("realcapacity")));
+			Assert.Equal("0", Text("realcapacity"));
 			Assert.Equal("", Text("result"));
 		}
 
@@ -165,7 +165,7 @@ namespace 皮带机.Tests
 		public void EachResetClearsOnlyItsOwnGroup()
 		{
 			string[] capacity = { "width", "velocity", "weight", "angle", "factor", "label7" };
-			string[] power = { "realcapability", "horizontal", "vertical", "guidenumber", "dischargernumber", "ploughnumber", "rollertype", "factor_noload", "factor_ph", "factor_add", "factor_load", "result" };
+			string[] power = { "realcapacity", "horizontal", "vertical", "guidenumber", "dischargernumber", "ploughnumber", "rollertype", "factor_noload", "factor_ph", "factor_add", "factor_load", "result" };
 			Power("300", "1", "2", "4", 1);
 			Click("btn_reset");
 			Assert.All(capacity, name => Assert.Equal("", Text(name)));
